@@ -34,7 +34,7 @@ namespace MvcDemo.Web
             // Transient gives each request a fresh controller; MVC controllers must not be reused
             // across requests.
             foreach(var t in controllerTypes)
-                container.AddComponentLifeStyle(t.FullName, t, Castle.Core.LifestyleType.Transient);
+                container.Register(Component.For(t).Named(t.FullName).LifestyleTransient());
         }
 
         protected override IController GetControllerInstance(RequestContext
