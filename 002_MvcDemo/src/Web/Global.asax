@@ -1,0 +1,1 @@
+<%@ Application Inherits="MvcDemo.Web.MvcApplication" Language="C#" %>

@@ -1,0 +1,16 @@
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace MvcDemo.Web
+{
+    public class MvcApplication : HttpApplication
+    {
+        protected void Application_Start()
+        {
+            RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+
+            ControllerBuilder.Current.SetControllerFactory(new WindsorControllerFactory());
+        }
+    }
+}
