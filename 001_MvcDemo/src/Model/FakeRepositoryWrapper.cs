@@ -83,9 +83,9 @@ namespace MvcDemo.Model
 
             // The loop seeds ids 0 to 99. Even ids are marked deleted, so for example article 1 is
             // active and article 2 is deleted.
+            Random rnd = new Random();
             for (int i = 0; i < 100; i++)
             {
-                Random rnd = new Random();
                 // Next(4) returns 0 to 3, so seeded articles never fall in category 4.
                 _tempList.Add(new Article() { Id = i, CategoryId = rnd.Next(4), Summary = "Summary " + i.ToString(), Deleted = i % 2 == 0, Body = "Body " + i.ToString(), CreateDateTime = DateTime.Now, UpdateDateTime = DateTime.Now });
             }

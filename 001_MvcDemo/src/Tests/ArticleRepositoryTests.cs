@@ -18,18 +18,17 @@ namespace MvcDemo.Tests
         [TestMethod]
         public void GetById_can_return_inactive_items()
         {
-            // Article 1 has an odd id, so the fake seeds it as active.
-            var article = this.RepositoryWrapper.Articles.GetById(1);
+            // Article 2 has an even id, so the fake seeds it as deleted.
+            var article = this.RepositoryWrapper.Articles.GetById(2);
 
-            Assert.IsNotNull(article.Deleted, "Item is not returned.");
-            Assert.IsFalse(article.Deleted, "Item is not marked as deleted.");
+            Assert.IsNotNull(article, "Item is not returned.");
+            Assert.IsTrue(article.Deleted, "Item is not marked as deleted.");
         }
 
         [TestMethod]
         public void GetByCategoryId_returns_active_items_only()
         {
-            // The category of each seeded article varies between runs, so this result may be empty
-            // and then asserts nothing.
+            // The category of each seeded article varies between runs.
             List<Article> result = this.RepositoryWrapper.Articles.GetByCategoryId(1).ToList();
             result.ForEach(a => Assert.IsFalse(a.Deleted));
         }

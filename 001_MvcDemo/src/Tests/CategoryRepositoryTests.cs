@@ -16,12 +16,11 @@ namespace MvcDemo.Tests
         [TestMethod]
         public void GetById_can_return_inactive_items()
         {
-            // In the fake data, category 1 is seeded with Deleted false, so both checks below hold
-            // against it.
-            var category = this.RepositoryWrapper.Categories.GetById(1);
+            // In the fake data, category 2 is seeded with Deleted true.
+            var category = this.RepositoryWrapper.Categories.GetById(2);
 
-            Assert.IsNotNull(category.Deleted, "Item is not returned.");
-            Assert.IsFalse(category.Deleted, "Item is not marked as deleted.");
+            Assert.IsNotNull(category, "Item is not returned.");
+            Assert.IsTrue(category.Deleted, "Item is not marked as deleted.");
         }
     }
 }

@@ -48,6 +48,10 @@ namespace MvcDemo.Web
             return (IController) container.Resolve(controllerType);
         }
 
-        
+        // The container tracks each disposable transient it resolves until it is released here.
+        public override void ReleaseController(IController controller)
+        {
+            container.Release(controller);
+        }
     }
 }
