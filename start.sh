@@ -2,7 +2,7 @@
 # Builds the site and serves it at http://127.0.0.1:8080/: nginx hands each request to
 # fastcgi-mono-server4 on 127.0.0.1:9000. Stopping this script stops both servers.
 set -e
-web="$(cd "$(dirname "$0")/002_MvcDemo/src/Web" && pwd)"
+web="$(cd "$(dirname "$0")/src/Web" && pwd)"
 dotnet build "$web/MvcDemo.Web.csproj"
 conf="$(mktemp -d)"
 cat > "$conf/nginx.conf" <<END
